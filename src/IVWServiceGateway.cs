@@ -20,3 +20,8 @@ public interface IVWServiceGateway
 
     vwservice.norvano.com.datacontract.VWMsgResponse EndProcessService(System.IAsyncResult result);
 }
+
+[System.CodeDom.Compiler.GeneratedCode("System.ServiceModel", "3.0.0.0")]
+public interface IVWServiceGatewayChannel : IVWServiceGateway, System.ServiceModel.IClientChannel
+{
+}

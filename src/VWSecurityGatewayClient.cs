@@ -1,4 +1,9 @@
 #pragma warning disable 1591
+using Norvano.VW.RT.ClientServiceCommunicator.VWSecurityServicesHost;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+public interface IVWSecurityGatewayChannel : IVWSecurityGateway, System.ServiceModel.IClientChannel {
+}
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -1,0 +1,9 @@
+namespace Norvano.VW.RT.IClientCommunicator
+{
+    /// <summary>
+    /// The client communicator that ClientService is.
+    /// </summary>
+    public interface ICommunicator
+    {
+    }
+}
