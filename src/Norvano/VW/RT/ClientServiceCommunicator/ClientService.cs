@@ -2031,6 +2031,7 @@ namespace Norvano.VW.RT.ClientServiceCommunicator
                 else
                 {
                     outMTD = msgResponse.OutMTD;
+                    this.SaveBOD(outMTD, 1);
                 }
             }
             catch (FaultException<VWServiceFault> fex)
