@@ -60,6 +60,8 @@ namespace GatewayStandIns
                     new XAttribute("Service", msgRequest.ServiceName ?? ""),
                     new XAttribute("OU", msgRequest.OU ?? ""),
                     new XAttribute("User", msgRequest.UserName ?? ""),
+                    new XAttribute("Role", msgRequest.Role ?? ""),
+                    new XAttribute("LangId", msgRequest.LangId ?? ""),
                     XElement.Parse(msgRequest.InMTD ?? ""));
                 if (msgRequest.ZippedService)
                 {
