@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using Norvano.VW.RT.ClientServiceCommunicator;
 using Xunit;
 using static ClientServiceCommunicator.Tests.Gateways;
