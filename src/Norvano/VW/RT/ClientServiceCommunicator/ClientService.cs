@@ -138,11 +138,8 @@ namespace Norvano.VW.RT.ClientServiceCommunicator
                     }
                     catch (Exception ex)
                     {
-                        // This assumes the endpoint lookup always sets an inner exception. If it
-                        // does not, this line throws a NullReferenceException, which the outer
-                        // catch then wraps.
-                        _outputDebugString.WriteLine("Fault in finding the Endpoint from config file -- " + ex.Message + "\n" + ex.InnerException.Message);
-                        throw new CRVWException(ex, ex.Message + "\n" + ex.InnerException.Message);
+                        _outputDebugString.WriteLine("Fault in finding the Endpoint from config file -- " + ex.Message + (ex.InnerException == null ? "" : "\n" + ex.InnerException.Message));
+                        throw new CRVWException(ex, ex.Message + (ex.InnerException == null ? "" : "\n" + ex.InnerException.Message));
                     }
 
                     // A "localhost" endpoint in the config is replaced with the server name from
@@ -182,12 +179,16 @@ namespace Norvano.VW.RT.ClientServiceCommunicator
             {
                 try
                 {
-                    // Calling Close on a faulted channel throws, so a faulted channel is left as
-                    // it is. If Close fails for any other reason, Abort tears the channel down
+                    // Calling Close on a faulted channel throws, so a faulted channel is torn down
+                    // with Abort. If Close fails for any other reason, Abort tears the channel down
                     // instead.
                     if (this._securityChannel.State != System.ServiceModel.CommunicationState.Faulted)
                     {
                         this._securityChannel.Close();
+                    }
+                    else
+                    {
+                        this._securityChannel.Abort();
                     }
                 }
                 catch
@@ -221,8 +222,8 @@ namespace Norvano.VW.RT.ClientServiceCommunicator
                 }
                 catch (Exception ex)
                 {
-                    _outputDebugString.WriteLine("Fault in opening the service channel -- " + ex.Message + "\n" + ex.InnerException.Message);
-                    throw new CRVWException(ex, ex.Message + "\n" + ex.InnerException.Message);
+                    _outputDebugString.WriteLine("Fault in opening the service channel -- " + ex.Message + (ex.InnerException == null ? "" : "\n" + ex.InnerException.Message));
+                    throw new CRVWException(ex, ex.Message + (ex.InnerException == null ? "" : "\n" + ex.InnerException.Message));
                 }
 
                 // Admin, deployment, implementation and security components are resolved through
@@ -238,7 +239,12 @@ namespace Norvano.VW.RT.ClientServiceCommunicator
                 _outputDebugString.WriteLine(string.Format("\t ClientEnterpriseService - EndpointAddress Creation \t{0} - uri - \t{1} For Service\t{2} ", serviceEndPointName, endpointAddr, serviceName));
 
                 // A new service channel factory is created on every call, unlike the security
-                // factory, so each call builds its endpoint from its own configuration.
+                // factory, so each call builds its endpoint from its own configuration. The
+                // previous call's factory is released first.
+                if (cfFactoryService != null)
+                {
+                    cfFactoryService.Abort();
+                }
                 cfFactoryService = new ChannelFactory<IVWServiceGatewayChannel>(serviceEndPointName);
       
                 _outputDebugString.WriteLine(string.Format("\t ClientEnterpriseService - ChannelFactory Creation \t{0} - uri - \t{1} ", serviceEndPointName, endpointAddr));
@@ -278,12 +284,16 @@ namespace Norvano.VW.RT.ClientServiceCommunicator
             {
                 try
                 {
-                    // Calling Close on a faulted channel throws, so a faulted channel is left as
-                    // it is. If Close fails for any other reason, Abort tears the channel down
+                    // Calling Close on a faulted channel throws, so a faulted channel is torn down
+                    // with Abort. If Close fails for any other reason, Abort tears the channel down
                     // instead.
                     if (this._serviceChannel.State != System.ServiceModel.CommunicationState.Faulted)
                     {
                         this._serviceChannel.Close();
+                    }
+                    else
+                    {
+                        this._serviceChannel.Abort();
                     }
                 }
                 catch
