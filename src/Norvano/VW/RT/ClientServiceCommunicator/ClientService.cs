@@ -1134,11 +1134,11 @@ namespace Norvano.VW.RT.ClientServiceCommunicator
         /// ChangeContext
         /// </summary>
         /// <param name="sessionToken"></param>
-        /// <param name="ouInstanceance"></param>
+        /// <param name="ouInstance"></param>
         /// <param name="role"></param>
         /// <param name="languageId"></param>
         /// <param name="outMTD"></param>
-        public void ChangeContext(string sessionToken, string ouInstanceance, string role, int languageId, ref string outMTD)
+        public void ChangeContext(string sessionToken, string ouInstance, string role, int languageId, ref string outMTD)
         {
             try
             {
@@ -1147,7 +1147,7 @@ namespace Norvano.VW.RT.ClientServiceCommunicator
                 // The gateway method takes the role before the OU, so the two arguments are
                 // swapped here relative to this method's own parameter order. The language id is
                 // sent as a string.
-                outMTD = _securityChannel.ChangeContext(sessionToken, role, ouInstanceance, languageId.ToString());
+                outMTD = _securityChannel.ChangeContext(sessionToken, role, ouInstance, languageId.ToString());
             }
             //Raise a CRVWException due to VWFault
             catch (FaultException<VWSecurityFault> fex)
