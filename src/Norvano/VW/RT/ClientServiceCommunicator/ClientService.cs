@@ -91,7 +91,7 @@ namespace Norvano.VW.RT.ClientServiceCommunicator
                 paramMod = new System.Reflection.ParameterModifier[] { objParamMod };
 
                 //invoke function GetAppServerName of the external dll
-                oResult = (object)objType.InvokeMember("GetAppServerName", System.Reflection.BindingFlags.InvokeMethod, null,
+                oResult = objType.InvokeMember("GetAppServerName", System.Reflection.BindingFlags.InvokeMethod, null,
                            oWebConfig, oArgs, paramMod, null, null);
 
                 oArgs = null;
@@ -255,11 +255,9 @@ namespace Norvano.VW.RT.ClientServiceCommunicator
 
                 _serviceChannel.Open();
 
-                IContextChannel channel = (IContextChannel)_serviceChannel;
-
                 // The timeout is set after Open, so it applies to the service operations and not
                 // to opening the channel. It is in seconds.
-                channel.OperationTimeout = new TimeSpan(0, 0, operationTimeout);
+                _serviceChannel.OperationTimeout = new TimeSpan(0, 0, operationTimeout);
                 timer.Stop();
 
                 _outputDebugString.WriteLine(string.Format("\t ClientEnterpriseService - Endpoint configuration Name \t{0} - uri - \t{1} Channnel Open Time\t{2}", serviceEndPointName, endpointAddr, timer.Elapsed.ToString(), serviceName));
@@ -1305,8 +1303,7 @@ namespace Norvano.VW.RT.ClientServiceCommunicator
             {
                 _outputDebugString.WriteLine(" ClientEnterpriseService - Executing IsILBOGridImpExpAuthorized");
                 this.OpenSecurityChannel("IsILBOGridImpExpAuthorized");
-                string isAuthorize = _securityChannel.IsILBOGridImpExpAuthorized(sessionToken, ouID, langId, componentName, activityName, ilboCode, gridName);
-                authorized = isAuthorize;
+                authorized = _securityChannel.IsILBOGridImpExpAuthorized(sessionToken, ouID, langId, componentName, activityName, ilboCode, gridName);
             }
             //Raise a CRVWException due to VWFault
             catch (FaultException<VWSecurityFault> fex)
@@ -1345,8 +1342,7 @@ namespace Norvano.VW.RT.ClientServiceCommunicator
             {
                 _outputDebugString.WriteLine(" ClientEnterpriseService - Executing IsActivityTaskAuthorized");
                 this.OpenSecurityChannel("IsActivityAuthorized");
-                bool isAuthorize = _securityChannel.IsActivityAuthorized(sessionToken, ouID, langId, componentName, activityName);
-                isAuthorized = isAuthorize;
+                isAuthorized = _securityChannel.IsActivityAuthorized(sessionToken, ouID, langId, componentName, activityName);
             }
             //Raise a CRVWException due to VWFault
             catch (FaultException<VWSecurityFault> fex)
@@ -1386,8 +1382,7 @@ namespace Norvano.VW.RT.ClientServiceCommunicator
             {
                 _outputDebugString.WriteLine(" ClientEnterpriseService - Executing IsActivityTaskAuthorized");
                 this.OpenSecurityChannel("IsActivityTaskAuthorized");
-                bool isAuthorize = _securityChannel.IsActivityTaskAuthorized(sessionToken, ouID, langId, componentName, activityName, ilboCode, taskName);
-                isAuthorized = isAuthorize;
+                isAuthorized = _securityChannel.IsActivityTaskAuthorized(sessionToken, ouID, langId, componentName, activityName, ilboCode, taskName);
             }
             //Raise a CRVWException due to VWFault
             catch (FaultException<VWSecurityFault> fex)
