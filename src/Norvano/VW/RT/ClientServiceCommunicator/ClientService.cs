@@ -1685,10 +1685,9 @@ namespace Norvano.VW.RT.ClientServiceCommunicator
             VWAsyncResult ar = new VWAsyncResult(cb, requestState);
             try
             {
-                // Doubling does not change whether the length is zero, so this only rejects an
-                // empty document (error 15). A null InMTD throws, and the catch below reports that
-                // through the async result.
-                if ((requestState.InMTD.Length * 2) != 0)
+                // An empty document is rejected (error 15). A null InMTD throws, and the catch
+                // below reports that through the async result.
+                if (requestState.InMTD.Length != 0)
                 {
                     SaveBOD(requestState.InMTD, 0);
                 }
@@ -1873,7 +1872,7 @@ namespace Norvano.VW.RT.ClientServiceCommunicator
             try
             {
                 _outputDebugString.WriteLine(string.Format("\t ClientEnterpriseService- \t{0}\t Start Executing ProcessMTDWTR ", System.DateTime.Now.ToString("hh:mm:ss.fff")));
-                if ((inMTD.Length * 2) != 0)
+                if (inMTD.Length != 0)
                 {
                     this.SaveBOD(inMTD, 0);
                 }
