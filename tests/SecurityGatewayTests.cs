@@ -10,7 +10,7 @@ using static ClientServiceCommunicator.Tests.Gateways;
 
 namespace ClientServiceCommunicator.Tests
 {
-    /// <summary>The security gateway's jobs, through ClientService against the stand-in.</summary>
+    /// <summary>The security gateway's calls, through ClientService against the stand-in.</summary>
     public class SecurityGatewayTests : IDisposable
     {
         private readonly ClientService _client = new ClientService();
